@@ -15,6 +15,8 @@ namespace SyvaRex
 
 
     {
+        private const string PluginName = "Ironfang";
+        private AssetBundle ironfang;
         /// <summary>
         /// Load the bundle first: Ironfang() reads the prefab from it, so the reverse order would
         /// find no bundle.
