@@ -40,7 +40,7 @@ namespace SyvaRex
             // that name.
             GameObject ironfangPrefab = ironfang.LoadAsset<GameObject>(PluginName);
             // Costs 15 black metal and 5 wolf fangs, and each upgrade level adds 10 of each.
-            CustomItem ironfang1 = new(ironfangPrefab, false, new ItemConfig
+            CustomItem ironfangItem = new(ironfangPrefab, false, new ItemConfig
             {
                 Name = PluginName,
                 Amount = 1,
@@ -52,7 +52,7 @@ namespace SyvaRex
                     
                 }
             });
-            ItemManager.Instance.AddItem(ironfang1);
+            ItemManager.Instance.AddItem(ironfangItem);
         }
     }
 }
